@@ -1,0 +1,22 @@
+using BrinoLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
+using BrinoLix.Wpf.Preload;
+using BrinoLix.Wpf.Styles.Controls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BrinoLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for GroupingView.xaml
+    /// </summary>
+    public partial class GroupingView : UserControl
+    {
+        /// <summary>
+        /// Content and bindings come from the XAML, with data from the inherited DataContext.
+        /// </summary>
+        public GroupingView()
+        {
+            InitializeComponent();
+        }
+    }
+}
