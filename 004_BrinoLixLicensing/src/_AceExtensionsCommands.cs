@@ -1,11 +1,9 @@
 using Sp.Agent;
 using System;
 using System.Collections.Generic;
-using System.Configuration.Install;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Sp.Agent.Distributor;
 
 namespace BrinoLix.Licensing
 {

@@ -14,9 +14,8 @@ namespace BrinoLix.Geometry
         {
             try
             {
-                // Hash joins the two end points' text in order, so a reversed line may hash
-                // differently even if AreLinesEqual treats it as equal.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // The end points' hashes are combined in no order, so a reversed line hashes the same.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
 

@@ -241,11 +241,11 @@ namespace BrinoLix.Utilities.AppDomainUtils
             string dir = fullFolder;
             if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
             {
-                // The folders created here come from FileName's segments under Folder. A plain
-                // file name therefore creates a folder with the file's own name.
+                // Folder is created, then the sub-folders FileName names before its last segment.
                 string[] arrayFoldersToCreate = FileName.Split('\\');
                 string path = Folder;
-                for (int k = 0; k < arrayFoldersToCreate.Length; k++)
+                Directory.CreateDirectory(path);
+                for (int k = 0; k < arrayFoldersToCreate.Length - 1; k++)
                 {
                     path = path + "\\" + arrayFoldersToCreate[k];
                     if (!Directory.Exists(path))
