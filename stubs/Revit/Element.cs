@@ -1,4 +1,5 @@
-// Stand-in for the Revit API's Element, ElementId and FamilySymbol: an element known by its id.
+// Stand-in for the Revit API's Element, ElementId, FamilySymbol, Dimension and IndependentTag: an
+// element known by its id.
 namespace Autodesk.Revit.DB
 {
     public class ElementId
@@ -29,6 +30,22 @@ namespace Autodesk.Revit.DB
     public class FamilySymbol : Element
     {
         public FamilySymbol(ElementId id)
+            : base(id)
+        {
+        }
+    }
+
+    public class Dimension : Element
+    {
+        public Dimension(ElementId id)
+            : base(id)
+        {
+        }
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(ElementId id)
             : base(id)
         {
         }

@@ -16,6 +16,16 @@ namespace Autodesk.Revit.DB
 
         public double Z { get; }
 
+        public static XYZ operator +(XYZ left, XYZ right)
+        {
+            return new XYZ(left.X + right.X, left.Y + right.Y, left.Z + right.Z);
+        }
+
+        public static XYZ operator *(XYZ point, double value)
+        {
+            return new XYZ(point.X * value, point.Y * value, point.Z * value);
+        }
+
         public override string ToString()
         {
             return "(" + X + ", " + Y + ", " + Z + ")";

@@ -1,6 +1,4 @@
-using BrinoLix.Revit.Extentions.Elements;
 using BrinoLix.Revit.FramingExtensions4D.Classes.DataClasses;
-using BrinoLix.Revit.FramingExtensions4D.Classes.ProgressDialog;
 using DP = BrinoLix.Revit.FramingExtensions4D.Classes.DataClasses.Profile;
 
 namespace BrinoLix.Revit.FramingExtensions4D.Classes.Framing.Update.Ridges

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using BrinoLix.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
 using BrinoLix.Revit.FramingExtensions4D.Classes.Framing.Modeling.Plates.TopBottomPlates.Model;
 using BrinoLix.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.Model.Layouts;
 

@@ -1,0 +1,6 @@
+namespace BrinoLix.WorkshopDrawings.TextNote
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

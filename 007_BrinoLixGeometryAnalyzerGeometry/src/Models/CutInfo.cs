@@ -1,0 +1,10 @@
+namespace BrinoLix.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}

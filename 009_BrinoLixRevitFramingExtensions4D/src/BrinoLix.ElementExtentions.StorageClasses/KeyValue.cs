@@ -1,0 +1,9 @@
+namespace BrinoLix.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+        public string Key { get; set; }
+
+        public string Value { get; set; }
+    }
+}

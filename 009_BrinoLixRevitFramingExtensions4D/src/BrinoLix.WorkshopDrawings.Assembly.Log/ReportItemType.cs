@@ -1,0 +1,7 @@
+namespace BrinoLix.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Inconsistance
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
+{
+    public abstract class CustomConnectionBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    public class TaggingConfiguration
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingExtensions4D.Forms.RP
+{
+    public class RuleParameterExtended
+    {
+    }
+}
