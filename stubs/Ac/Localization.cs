@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Ac.Mui
@@ -26,6 +27,12 @@ namespace Ac.Mui
             if (format == null || arguments == null)
                 return format;
             return string.Format(culture ?? CultureInfo.CurrentCulture, format, arguments);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetString(string code)
+        {
+            return GetString(Assembly.GetCallingAssembly(), code, code, null, false, false);
         }
 
         public static void SetControlsText(Control container)

@@ -1,0 +1,6 @@
+namespace BrinoLix.CommonControls.UI.TreeConfiguration.Classes.Interfaces
+{
+    public interface ITreeViewTabProvider
+    {
+    }
+}

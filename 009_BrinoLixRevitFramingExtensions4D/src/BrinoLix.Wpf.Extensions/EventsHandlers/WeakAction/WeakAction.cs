@@ -1,0 +1,6 @@
+namespace BrinoLix.Wpf.Extensions.EventsHandlers.WeakAction
+{
+    public class WeakAction<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    public class AdvancedConfigVM
+    {
+    }
+}

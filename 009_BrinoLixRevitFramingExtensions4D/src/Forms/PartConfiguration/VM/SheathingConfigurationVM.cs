@@ -1,0 +1,6 @@
+namespace BrinoLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    public class SheathingConfigurationVM
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Ac.WpfControls: a number box with up and down buttons.
+namespace Ac.WpfControls
+{
+    public class IntegerUpDown
+    {
+    }
+}
