@@ -5,6 +5,7 @@ using BrinoLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using BrinoLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 using System;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace BrinoLix.Revit.FramingExtensions4D.Tests
@@ -16,8 +17,17 @@ namespace BrinoLix.Revit.FramingExtensions4D.Tests
         [Fact]
         public void EachTabHasItsTagCaptionAndDefaultImages()
         {
-            var tabs = typeof(MouseMoveChangeImageTabBase).Assembly.GetTypes()
-                .Where(type => type.IsSubclassOf(typeof(MouseMoveChangeImageTabBase)) && type.GetConstructor(Type.EmptyTypes) != null)
+            Type[] types;
+            try
+            {
+                types = typeof(MouseMoveChangeImageTabBase).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types;
+            }
+            var tabs = types
+                .Where(type => type != null && type.IsSubclassOf(typeof(MouseMoveChangeImageTabBase)) && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (MouseMoveChangeImageTabBase)Activator.CreateInstance(type))
                 .Concat(new MouseMoveChangeImageTabBase[]
                 {

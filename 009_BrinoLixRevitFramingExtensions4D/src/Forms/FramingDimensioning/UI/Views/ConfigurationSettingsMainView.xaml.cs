@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using BrinoLix.Common.Geometry;
-using BrinoLix.Revit.Extentions.Enums;
 using BrinoLix.Common.UI.ViewInitialization.ViewInitiliazers;
 using BrinoLix.Common.UI.ViewInitialization;
 using BrinoLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;

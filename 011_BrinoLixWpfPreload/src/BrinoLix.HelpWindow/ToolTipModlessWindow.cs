@@ -1,0 +1,9 @@
+namespace BrinoLix.HelpWindow
+{
+    public class ToolTipModlessWindow
+    {
+        public class HelpItem
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrinoLix.Microsoft.Xaml.Behaviors.Media
+{
+    public class PlaySoundAction
+    {
+    }
+}

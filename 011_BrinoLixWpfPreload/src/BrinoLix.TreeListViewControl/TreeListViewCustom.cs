@@ -1,0 +1,9 @@
+namespace BrinoLix.TreeListViewControl
+{
+    public class TreeListViewCustom
+    {
+        public class TextChangedBehavior
+        {
+        }
+    }
+}
