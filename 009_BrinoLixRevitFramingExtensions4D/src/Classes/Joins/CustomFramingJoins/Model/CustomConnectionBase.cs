@@ -1,6 +1,6 @@
 namespace BrinoLix.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
 {
-    public abstract class CustomConnectionBase
+    public class CustomConnectionBase
     {
     }
 }
