@@ -7,15 +7,16 @@ namespace BrinoLix.Revit.FramingExtensions4D.Tests
     public class ColorRGBTests
     {
         [Theory]
-        [InlineData(0, 255, 64, 0)]
-        [InlineData(1, 191, 255, 0)]
-        [InlineData(2, 0, 255, 64)]
-        [InlineData(3, 0, 191, 255)]
-        [InlineData(4, 64, 0, 255)]
-        [InlineData(5, 255, 0, 191)]
-        public void EachHueSectorMixesItsChannels(int sector, int r, int g, int b)
+        [InlineData(0.25, 255, 64, 0)]
+        [InlineData(1.25, 191, 255, 0)]
+        [InlineData(2.25, 0, 255, 64)]
+        [InlineData(3.25, 0, 191, 255)]
+        [InlineData(4.25, 64, 0, 255)]
+        [InlineData(5.25, 255, 0, 191)]
+        [InlineData(6.0, 255, 0, 0)]
+        public void EachHueSectorMixesItsChannels(double hueSixth, int r, int g, int b)
         {
-            ColorRGB color = ColorRGB.FromHSL((sector + 0.25) / 6.0, 1.0, 0.5);
+            ColorRGB color = ColorRGB.FromHSL(hueSixth / 6.0, 1.0, 0.5);
 
             Assert.Equal(new[] { r, g, b, 255 }, new int[] { color.R, color.G, color.B, color.A });
         }

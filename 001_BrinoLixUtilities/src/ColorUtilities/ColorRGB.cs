@@ -76,9 +76,8 @@ namespace BrinoLix.Utilities.ColorUtilities
             if (maxValue > 0.0)
             {
                 var minValue = L + L - maxValue;
-                var hueSixth = H * 6.0;
-                // H of 1.0 gives sector 6, which matches no branch, so the colour falls back to
-                // grey L.
+                // H of 1.0 is the same hue as 0, so it wraps to sector 0.
+                var hueSixth = (H % 1.0) * 6.0;
                 var sector = (int)hueSixth;
                 var ratio = (maxValue - minValue) / maxValue;
                 var fraction = (hueSixth - (double)sector);
