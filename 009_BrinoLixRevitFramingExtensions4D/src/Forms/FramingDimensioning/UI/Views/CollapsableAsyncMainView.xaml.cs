@@ -25,14 +25,15 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         private string _title = string.Empty;
 
         /// <summary>
-        /// A null title is kept as is, so expanding the window again sets Title to null.
+        /// A null title is shown as an empty one.
         /// </summary>
         public CollapsableAsyncMainView(AsyncMainViewModel viewModel, string title = null)
         {
-            this._title = title;
+            this._title = title ?? string.Empty;
 
             Preloader.Load();
             InitializeComponent();
+            this.Title = this._title;
 
             DataContext = viewModel;
             SizeChanged += OnWindowSizeChanged;
