@@ -602,6 +602,8 @@ namespace BrinoLix.Utilities.AppDomainUtils
                     return false;
                 }
             }
+            else
+                return false;
 
 
 

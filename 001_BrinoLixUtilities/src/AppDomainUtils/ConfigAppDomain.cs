@@ -209,9 +209,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, not null, so an empty URL still reaches
-                // OpenLink when none is set.
-                if (url != null)
+                if (!string.IsNullOrEmpty(url))
                     HttpLinkLauncher.OpenLink(url);
             }
             catch (Exception) { }
