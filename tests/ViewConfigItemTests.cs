@@ -29,11 +29,20 @@ namespace BrinoLix.Revit.FramingExtensions4D.Tests
         }
 
         [Fact]
-        public void ATakenNameIsRetriedWithANumberAndLogged()
+        public void ATakenNameIsRetriedWithANumber()
         {
-            Assert.False(new ViewConfigItem().SetViewName(_view, "Wall", "A-", true));
+            Assert.True(new ViewConfigItem().SetViewName(_view, "Wall", "A-", true));
 
             Assert.Equal("A-Wall1", _view.Name);
+            Assert.Empty(AssemblyErrorLoger.ReportItems);
+        }
+
+        [Fact]
+        public void WithoutTheRetryATakenNameFailsAndIsLogged()
+        {
+            Assert.False(new ViewConfigItem().SetViewName(_view, "Wall", "A-"));
+
+            Assert.Equal("Draft", _view.Name);
             AssemblyErrorReportItem item = Assert.Single(AssemblyErrorLoger.ReportItems);
             Assert.Equal(ReportItemType.Inconsistance, item.Type);
             Assert.Same(_view, item.Element);
@@ -43,7 +52,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Tests
         [Fact]
         public void WithoutTheLogAFailedNameIsOnlyReturned()
         {
-            Assert.False(new ViewConfigItem().SetViewName(_view, "Wall", "A-", true, false));
+            Assert.False(new ViewConfigItem().SetViewName(_view, "Wall", "A-", false, false));
 
             Assert.Empty(AssemblyErrorLoger.ReportItems);
         }

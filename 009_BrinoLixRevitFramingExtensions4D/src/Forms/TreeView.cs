@@ -105,7 +105,6 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms
             }
 
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
 
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 

@@ -23,7 +23,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.WorkShop
               {
                 BrinoLix.ElementUtils.ViewExtensions.SetViewName(view, viewNamePrefix + candidateName);
                 if (BrinoLix.ElementUtils.ViewExtensions.GetViewName(view) == viewNamePrefix + candidateName)
-                  break;
+                  return true;
                 if (baseName[baseName.Length - 1] != ' ')
                   baseName += " ";
                 candidateName = baseName + index.ToString();
@@ -37,9 +37,18 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.WorkShop
             }
           }
           else
-            BrinoLix.ElementUtils.ViewExtensions.SetViewName(view, viewNamePrefix + name);
-          // This compares against the requested name, so a numbered fallback that succeeded still
-          // logs a warning and returns false.
+          {
+            try
+            {
+              BrinoLix.ElementUtils.ViewExtensions.SetViewName(view, viewNamePrefix + name);
+            }
+            catch
+            {
+              // A name that another view has makes the rename throw; the check below logs it.
+            }
+          }
+          // A numbered name that took has already returned true, so this is reached with the
+          // retry flag only when no attempt took.
           if (BrinoLix.ElementUtils.ViewExtensions.GetViewName(view) != viewNamePrefix + name)
           {
             if (addErrorsToLog)

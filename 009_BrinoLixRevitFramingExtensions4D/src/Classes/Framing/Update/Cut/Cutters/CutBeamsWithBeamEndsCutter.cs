@@ -9,8 +9,8 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.Framing.Update.Cut.Cutters
     {
         public bool Cut<T>(T beam, System.Collections.Generic.IEnumerable<T> allVertical) where T : Element
         {
-            // ToList runs every cut before Any checks the list. The result is true whenever some
-            // beam crosses an end, whatever each individual cut returned.
+            // ToList runs every cut before Any checks the list. The result is true when at least
+            // one of those cuts was made.
             return CustomConnectionCutWithEndsCutter.GetBeamsIntersectingBeamsEnds(
                     beam.Document,
                     beam,
@@ -20,7 +20,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.Framing.Update.Cut.Cutters
                 .Select(b => Framing.FramingServices.MultiHostCutBeamsService.Cut<T>(b,
                     EnumerableExtensions.OfOneExt(beam)))
                 .ToList()
-                .Any();
+                .Any(isCut => isCut);
         }
     }
 }
