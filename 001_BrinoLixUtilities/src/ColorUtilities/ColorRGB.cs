@@ -80,10 +80,10 @@ namespace BrinoLix.Utilities.ColorUtilities
                 var hueSixth = (H % 1.0) * 6.0;
                 var sector = (int)hueSixth;
                 var ratio = (maxValue - minValue) / maxValue;
-                var fraction = (hueSixth - (double)sector);
+                var fraction = (hueSixth - sector);
                 // Example: H=0.1, S=1, L=0.5 gives max 1, min 0, sector 0, fraction 0.6, so R=255,
                 // G=153, B=0.
-                var delta = (maxValue * ratio) * (double)fraction;
+                var delta = (maxValue * ratio) * fraction;
                 var rising = minValue + delta;
                 var falling = maxValue - delta;
                 if (sector == 0)

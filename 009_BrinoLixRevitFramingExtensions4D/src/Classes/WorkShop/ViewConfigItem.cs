@@ -52,7 +52,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.WorkShop
           if (BrinoLix.ElementUtils.ViewExtensions.GetViewName(view) != viewNamePrefix + name)
           {
             if (addErrorsToLog)
-              BrinoLix.Revit.FramingExtensions4D.Forms.AssemblyErrorReport.AssemblyErrorLoger.Log(BrinoLix.WorkshopDrawings.Assembly.Log.ReportItemType.Inconsistance, view, string.Format(BrinoLix.Revit.FramingExtensions4D.Resources.ML.SmartAssembliesML.GetString(BrinoLix.Revit.FramingExtensions4D.Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed), (object) (viewNamePrefix + name)));
+              BrinoLix.Revit.FramingExtensions4D.Forms.AssemblyErrorReport.AssemblyErrorLoger.Log(BrinoLix.WorkshopDrawings.Assembly.Log.ReportItemType.Inconsistance, view, string.Format(BrinoLix.Revit.FramingExtensions4D.Resources.ML.SmartAssembliesML.GetString(BrinoLix.Revit.FramingExtensions4D.Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
             return false;
           }
         }

@@ -55,9 +55,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         }
         public bool IsEqaulTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
         {
-            // The cast to object makes this a reference null check, so no == overload on the type
-            // runs here.
-            return (object)commonTypeInfo != null
+            return commonTypeInfo != null
                 && commonTypeInfo.TypeName == TypeName
                 && commonTypeInfo.TypeFamilyName == TypeFamilyName
                 && commonTypeInfo.TypeUID == TypeUID;
