@@ -673,11 +673,11 @@ namespace BrinoLix.Utilities.AppDomainUtils
                 try
                 {
                     string tempPath = FileNameUtils.GetFileTempName(fullPath);
-                    DateTime lasAccessTime = FileInfoUtils.GetLastWriteTime(fullPath);
+                    DateTime lastWriteTime = FileInfoUtils.GetLastWriteTime(fullPath);
                     DateTime creationTime = FileInfoUtils.GetCreationTime(fullPath);
                     Serializer.SerializeXml(oSerializationObject, tempPath);
                     FileInfoUtils.SetCreationTime(tempPath, creationTime);
-                    FileInfoUtils.SetLastWriteTime(tempPath, lasAccessTime);
+                    FileInfoUtils.SetLastWriteTime(tempPath, lastWriteTime);
                     InputOutputUtilities.CopyFile(tempPath, fullPath);
                     InputOutputUtilities.DeleteFile(tempPath);
                 }
