@@ -211,8 +211,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
             string applicationDataFolderName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             string fullFolder = Path.Combine(applicationDataFolderName, Folder);
 
-            string dir = fullFolder;
-            if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
+            if (!Directory.Exists(fullFolder)) // if path not exist create directories for path creating step by step
             {
                 string[] arrayFoldersToCreate = Folder.Split('\\');
                 string path = applicationDataFolderName;
@@ -238,8 +237,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
         {
             string fullFolder = Folder;
 
-            string dir = fullFolder;
-            if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
+            if (!Directory.Exists(fullFolder)) // if path not exist create directories for path creating step by step
             {
                 // Folder is created, then the sub-folders FileName names before its last segment.
                 string[] arrayFoldersToCreate = FileName.Split('\\');
@@ -307,8 +305,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
         {
             string fullFolder = Path.Combine(Folder, FolderName);
 
-            string dir = fullFolder;
-            if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
+            if (!Directory.Exists(fullFolder)) // if path not exist create directories for path creating step by step
             {
                 string[] arrayFoldersToCreate = FolderName.Split('\\');
                 string path = Folder;
@@ -336,8 +333,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
             string fullFolder = Path.Combine(applicationDataFolderName, productFolderName);
 
-            string dir = fullFolder;
-            if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
+            if (!Directory.Exists(fullFolder)) // if path not exist create directories for path creating step by step
             {
                 string[] arrayFoldersToCreate = productFolderName.Split('\\');
                 string path = applicationDataFolderName;
@@ -401,8 +397,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
             string fullFolder = Path.Combine(applicationDataFolderName, pathName);
 
-            string dir = fullFolder;
-            if (!Directory.Exists(dir)) // if path not exist create directories for path creating step by step
+            if (!Directory.Exists(fullFolder)) // if path not exist create directories for path creating step by step
             {
                 string[] arrayFoldersToCreate = pathName.Split('\\');
                 string path = applicationDataFolderName;

@@ -18,7 +18,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.LibraryPathFull", "");
         }
 
 
@@ -34,7 +34,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -50,7 +50,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("BrinoLix.Domain.LibraryPath", "").ToString();
+                return GetValue("BrinoLix.Domain.LibraryPath", "");
             }
             catch { }
 
@@ -62,7 +62,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
 
@@ -166,7 +166,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -176,12 +176,12 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -191,7 +191,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder( string programDataForlder)
@@ -201,7 +201,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsELSANO.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsELSANO.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -295,9 +295,7 @@ namespace BrinoLix.Utilities.AppDomainUtils
 
         public static string GetPanelNameBySmartDock()
         {
-            var panelName = GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
-
-            return panelName;
+            return GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
         }
     }
 
