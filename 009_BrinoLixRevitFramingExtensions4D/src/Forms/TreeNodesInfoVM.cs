@@ -1237,9 +1237,9 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms
                                                     {
                                                         // Only values that are collections of providers are
                                                         // walked. Other parameter values are left alone.
-                                                        if (itemGrp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> opeR)
+                                                        if (itemGrp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> providers)
                                                         {
-                                                            foreach (var element in opeR)
+                                                            foreach (var element in providers)
                                                             {
                                                                 if (element != null && element.TAG != "CustomHeaderSill" && element.TAG != "CustomDisplayName")
                                                                 {

@@ -120,7 +120,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms
 
             // Runs after all subscriptions are in place. It ends with one refresh, so the previews
             // match the loaded settings before the user changes anything.
-            TestInit();
+            InitTreeNodes();
 
 
         }
@@ -129,7 +129,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms
         /// Nodes show in the order they are added: main geometry with six tabs, smart dimensions,
         /// priority, then note positioning.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider comDimInView = new CommonDimensioningInViewTabProvider();
 
