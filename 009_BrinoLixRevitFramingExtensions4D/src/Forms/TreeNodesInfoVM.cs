@@ -612,7 +612,7 @@ namespace BrinoLix.Revit.FramingExtensions4D.Forms
             else
             {
                 treeInfo.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
-                // This is replaced at line 519, so the wall siding tree ends with
+                // GetVerticalSidingInfo replaces this, so the wall vertical siding tree ends with
                 // VerticalNoging.png.
                 treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/BrinoLix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
 
